@@ -1264,8 +1264,9 @@ public class GameManager : MonoBehaviour
             if ( ita_Clear ==  SENTAKU_YES)
             {
                 Image_hikaruNum.SetActive( true );
-                // This flag is set only in memory here. No PlayerPrefs call is made at this point.
                 sw_suuji_Clear = SENTAKU_YES;
+                PlayerPrefs.SetInt("SW_SUUJI_CLEAR",SENTAKU_YES);
+                PlayerPrefs.Save();
             }
         }
 

@@ -87,6 +87,18 @@ public class GameTests
     }
 
     [Fact]
+    public void ContinuedGameKeepsTheSeenDigits()
+    {
+        NewGame();
+        Play(ToBoard);
+        Play(Towel, Digits);
+        Assert.Equal(1, Saved("SW_SUUJI_CLEAR"));
+        Continue();
+        Play(WallBox);
+        Assert.True(Shown("Button_Icon_9_goldKey"));
+    }
+
+    [Fact]
     public void TurningStepsThroughTheFourWallsAndWraps()
     {
         NewGame();
