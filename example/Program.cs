@@ -63,10 +63,12 @@ public static class Host
         Engine.Advance(1f);
 
         if (Engine.Scene != scene) changes.Add($"scene: {Engine.Scene}");
-        foreach (var (o, was) in before)
+        // The objects a scene load brought are told against a blank, hidden placeholder.
+        var blank = new Look(false, null, new Color(1f, 1f, 1f, 1f), default);
+        foreach (var o in Engine.Objects)
         {
-            if (o == null) continue;
             var now = LookOf(o);
+            var was = before.TryGetValue(o, out var look) ? look : o.GetComponent<Image>() == null ? now : blank;
             if (now.Active != was.Active) changes.Add($"{(now.Active ? "shown" : "hidden")}: {o.name}");
             if (now.Sprite != was.Sprite) changes.Add($"sprite: {o.name} = {now.Sprite}");
             if (now.Color != was.Color) changes.Add($"colour: {o.name} = {now.Color}");
