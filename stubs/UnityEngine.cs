@@ -28,7 +28,9 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             obj.destroyed = true;
-            if (obj is GameObject gameObject) gameObject.components.ForEach(c => c.destroyed = true);
+            if (obj is not GameObject gameObject) return;
+            Engine.objects.Remove(gameObject);
+            gameObject.components.ForEach(c => c.destroyed = true);
         }
 
         // Keeps the whole object, also when a component is named.
@@ -113,7 +115,7 @@ namespace UnityEngine
 
         public static string Scene { get; private set; }
 
-        public static IEnumerable<GameObject> Objects => objects.Where(o => !o.destroyed);
+        public static IEnumerable<GameObject> Objects => objects;
 
         /// <summary>
         /// Moves the clock on by some seconds: loads the scene asked for, sends Awake and then Start to
