@@ -116,15 +116,22 @@ public static class Host
         }
     }
 
+    // In the scene the dials' arrays hold the objects of their own fields: buttonKnum[i] is buttonKnum{i+1},
+    // buttonRnum[i] is Button_Rnum{i+1}.
+    static readonly Dictionary<string, string> SameObjects = new() { ["buttonKnum"] = "buttonKnum", ["buttonRnum"] = "Button_Rnum" };
+
     // A script on its own object, each public GameObject and Sprite field filled as the Inspector would.
     static T Add<T>() where T : MonoBehaviour, new()
     {
         var script = new GameObject(typeof(T).Name).AddComponent<T>();
-        foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+        foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance).OrderBy(f => f.FieldType.IsArray))
         {
             if (field.FieldType == typeof(GameObject)) field.SetValue(script, Placeholder(field.Name));
             else if (field.GetValue(script) is GameObject[] objects)
-                for (int i = 0; i < objects.Length; i++) objects[i] = Placeholder($"{field.Name}[{i}]");
+                for (int i = 0; i < objects.Length; i++)
+                    objects[i] = SameObjects.TryGetValue(field.Name, out string single)
+                        ? (GameObject)typeof(T).GetField($"{single}{i + 1}").GetValue(script)
+                        : Placeholder($"{field.Name}[{i}]");
             else if (field.GetValue(script) is Sprite[] sprites)
                 for (int i = 0; i < sprites.Length; i++) sprites[i] = new Sprite { name = $"{field.Name}[{i}]" };
         }

@@ -316,6 +316,7 @@ public class GameTests
         Assert.True(Shown("image_hint14"));
         Play(new[] { "DataManager.Close_hint14" }, Towel, Digits, WallBox);
         Assert.True(Shown("Button_kakudai_kabehako_key"));
+        Assert.False(Shown("buttonKnum1"));
 
         Host.Run("PushButton_door");
         Assert.Equal("door", AudioSource.Played.Last());
