@@ -421,6 +421,10 @@ public class GameManager : MonoBehaviour
         { 
             Button_Icon_9_goldKey.SetActive( true );    
         }
+        if ( door_open_Clear == SENTAKU_YES ) 
+        { 
+            Button_door_open.SetActive( true );
+        }
 
         // The towel and the cleared man frame overlap. Once man_Clear is YES the towel has been
         // used, so the next block only swaps the chair and frame.
@@ -445,6 +449,7 @@ public class GameManager : MonoBehaviour
         if ( ita_Clear == SENTAKU_YES ) 
         { 
             Button_ita.SetActive(         false );  
+            Button_kabeBox.SetActive(     true );
         }
         if ( G_box_Clear == SENTAKU_YES && memo_look == SENTAKU_NO ) 
         { 

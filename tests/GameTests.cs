@@ -87,15 +87,19 @@ public class GameTests
     }
 
     [Fact]
-    public void ContinuedGameKeepsTheSeenDigits()
+    public void ContinuedGameKeepsTheSeenDigitsTheWallBoxAndTheOpenDoor()
     {
         NewGame();
         Play(ToBoard);
         Play(Towel, Digits);
         Assert.Equal(1, Saved("SW_SUUJI_CLEAR"));
         Continue();
+        Assert.True(Shown("Button_kabeBox"));
         Play(WallBox);
         Assert.True(Shown("Button_Icon_9_goldKey"));
+        Play(new[] { "Push_Item_GoldKey9", "PushButton_door" });
+        Continue();
+        Assert.True(Shown("Button_door_open"));
     }
 
     [Fact]
