@@ -5,6 +5,7 @@ using UnityEngine.UI;
 using UnityEngine.Advertisements;
 using GoogleMobileAds.Api;
 using System;
+using System.Threading;
 
 /// <summary>
 /// Persists across scene loads and keeps one rewarded video loaded. The reward handler picks a hint
@@ -15,7 +16,10 @@ public class AdMobReward : MonoBehaviour
     private string adUnitId;
     private AdRequest request;
     private RewardBasedVideoAd rewardBasedVideo;
-    private bool rewardBasedEventHandlersSet = false;
+    // Static: a later instance must not add the handlers to the shared ad object again.
+    private static bool rewardBasedEventHandlersSet = false;
+    // The main thread's context: the plugin may raise its events on a thread of its own.
+    private SynchronizationContext mainThread;
     string Android_Interstitial = "YOUR_ADMOB_REWARDED_AD_UNIT_ID";
 
 
@@ -28,6 +32,7 @@ public class AdMobReward : MonoBehaviour
         // Persists only this component, not its GameObject. Another instance in a later scene
         // would run Awake again and issue its own load request.
         DontDestroyOnLoad(this);
+        mainThread = SynchronizationContext.Current;
         RequestRewardBasedVideo();
     }
 
@@ -81,15 +86,16 @@ public class AdMobReward : MonoBehaviour
         if (!rewardBasedEventHandlersSet)
         {
             this.rewardBasedVideo.OnAdLoaded += this.HandleRewardBasedVideoLoaded;
-            this.rewardBasedVideo.OnAdFailedToLoad += this.HandleRewardBasedVideoFailedToLoad;
+            // These two touch Unity objects, so they run on the main thread.
+            this.rewardBasedVideo.OnAdFailedToLoad += (sender, args) => mainThread.Post(_ => this.HandleRewardBasedVideoFailedToLoad(sender, args), null);
             this.rewardBasedVideo.OnAdOpening += this.HandleRewardBasedVideoOpened;
             this.rewardBasedVideo.OnAdStarted += this.HandleRewardBasedVideoStarted;
-            this.rewardBasedVideo.OnAdRewarded += this.HandleRewardBasedVideoRewarded;
+            this.rewardBasedVideo.OnAdRewarded += (sender, args) => mainThread.Post(_ => this.HandleRewardBasedVideoRewarded(sender, args), null);
             this.rewardBasedVideo.OnAdClosed += this.HandleRewardBasedVideoClosed;
             this.rewardBasedVideo.OnAdLeavingApplication += this.HandleRewardBasedVideoLeftApplication;
 
             // Prevent handler registration for the rest of the game.
-            this.rewardBasedEventHandlersSet = true;
+            rewardBasedEventHandlersSet = true;
         }
 
         // Stored in a field so the closed handler can reuse the same request for its reload.

@@ -17,7 +17,8 @@ namespace GoogleMobileAds.Api
 
     public class RewardBasedVideoAd
     {
-        public static RewardBasedVideoAd Instance { get; } = new RewardBasedVideoAd();
+        // Settable so that the host can start a new process afresh.
+        public static RewardBasedVideoAd Instance { get; set; } = new RewardBasedVideoAd();
 
         bool loaded;
 

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 
 namespace UnityEngine
 {
@@ -110,6 +111,17 @@ namespace UnityEngine
         internal static string sceneToLoad;
         static float time;
 
+        // As Unity's main thread context: work posted to it from any thread runs in the engine's loop.
+        sealed class MainThread : SynchronizationContext
+        {
+            readonly Queue<(SendOrPostCallback work, object state)> posted = new();
+
+            public override void Post(SendOrPostCallback work, object state) { lock (posted) posted.Enqueue((work, state)); }
+
+            internal bool Take(out (SendOrPostCallback work, object state) next) { lock (posted) return posted.TryDequeue(out next); }
+        }
+        static readonly MainThread mainThread = new MainThread();
+
         /// <summary>Builds the named scene's objects; set by the host.</summary>
         public static Action<string> BuildScene;
 
@@ -119,25 +131,33 @@ namespace UnityEngine
 
         /// <summary>
         /// Moves the clock on by some seconds: loads the scene asked for, sends Awake and then Start to
-        /// new scripts, and runs the Invokes and coroutine steps that fall due, in time order.
+        /// new scripts, runs the work posted to the main thread, and the Invokes and coroutine steps that
+        /// fall due, in time order.
         /// </summary>
         public static void Advance(float seconds)
         {
             float end = time + seconds;
-            while (true)
+            var outer = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(mainThread);
+            try
             {
-                if (sceneToLoad != null) Load();
-                var scripts = Objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
-                foreach (var script in scripts.Where(s => !s.awoken)) { script.awoken = true; Send(script, "Awake"); }
-                foreach (var script in scripts.Where(s => !s.started)) { script.started = true; Send(script, "Start"); }
+                while (true)
+                {
+                    if (sceneToLoad != null) Load();
+                    var scripts = Objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+                    foreach (var script in scripts.Where(s => !s.awoken)) { script.awoken = true; Send(script, "Awake"); }
+                    foreach (var script in scripts.Where(s => !s.started)) { script.started = true; Send(script, "Start"); }
+                    while (mainThread.Take(out var next)) next.work(next.state);
 
-                var due = timers.Where(t => t.time <= end).OrderBy(t => t.time).Take(1).ToList();
-                if (due.Count == 0) break;
-                timers.Remove(due[0]);
-                time = due[0].time;
-                if (!due[0].owner.destroyed) due[0].action();
+                    var due = timers.Where(t => t.time <= end).OrderBy(t => t.time).Take(1).ToList();
+                    if (due.Count == 0) break;
+                    timers.Remove(due[0]);
+                    time = due[0].time;
+                    if (!due[0].owner.destroyed) due[0].action();
+                }
+                time = end;
             }
-            time = end;
+            finally { SynchronizationContext.SetSynchronizationContext(outer); }
         }
 
         static void Load()
