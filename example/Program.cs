@@ -36,10 +36,10 @@ public static class Host
         foreach (var o in Engine.Objects.ToList()) UnityEngine.Object.Destroy(o);
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         AudioSource.Played.Clear();
+        Application.OpenedUrls.Clear();
         // The ad plugin's shared object and AdMobReward's once-only handlers start afresh too.
         GoogleMobileAds.Api.RewardBasedVideoAd.Instance = new GoogleMobileAds.Api.RewardBasedVideoAd();
         typeof(AdMobReward).GetField("rewardBasedEventHandlersSet", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-        Application.OpenedUrls.Clear();
         Engine.BuildScene = Build;
         SceneManager.LoadScene(TitleScene);
         Engine.Advance(0f);
